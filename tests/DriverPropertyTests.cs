@@ -24,6 +24,15 @@ namespace BradeVel.Drivers.FJS_INVS.Tests{
 			return(page);
 		}
 
+		/// <summary>A window showing the page, as the host shows it, so that its buttons can be clicked.</summary>
+		internal static Form Shown(Control page){
+			Form form = new Form();
+			form.Controls.Add(page);
+			form.ClientSize = page.Size;
+			form.Show();
+			return(form);
+		}
+
 		[Fact]
 		public void NameAndMakerComeFromTheStringResources(){
 			DriverProperty driver = new DriverProperty();
@@ -44,6 +53,30 @@ namespace BradeVel.Drivers.FJS_INVS.Tests{
 			Assert.Same(driver.DriverAPIs(2), page.DriverAPIs);
 			Assert.Equal(group, page.Group);
 			Assert.Null(driver.NewGUI(2, "nosuchgroup"));
+		}
+
+		[Fact]
+		public void SummariesGiveTheTitledSettingsOfEachPage(){
+			DriverProperty driver = new DriverProperty();
+			DriverAPI api = driver.DriverAPIs(1);
+			api["[node],model"] = "3";
+			api["[node],StaNo"] = "5";
+			api["[sio],speed"] = "0192";
+			api["[sio],parity"] = "4";
+			string n = Environment.NewLine;
+			Assert.Equal("Inverter model: FRENIC-MEGA" + n + "Station address: 5" + n, driver.GetPropertySummary(1, "[node,summary]"));
+			Assert.Equal("Signal level: RS-232C" + n + "Baud rate (bps): 19200" + n + "Data length: 8 bits" + n + "Parity: Odd" + n
+				+ "Stop bits: 1 bit" + n + "Flow control: None" + n + "Timeout (x100 ms): 3" + n + "Retry count: 2" + n + "TX wait (ms): 0" + n,
+				driver.GetPropertySummary(1, "[sio,summary]"));
+			Assert.Null(driver.GetPropertySummary(1, "[dev,summary]"));
+		}
+
+		[Fact]
+		public void InQuiryAnswersFromTheDriversSettings(){
+			DriverProperty driver = new DriverProperty();
+			driver.DriverAPIs(1)["[node],StaNo"] = "7";
+			Assert.Equal(7u, driver.InQuiry(1, "[node],StaNo"));
+			Assert.Equal(uint.MaxValue, driver.InQuiry(1, "dev,address"));
 		}
 	}
 }
