@@ -829,6 +829,7 @@ namespace BradeVel.Drivers.FJS_INVS
 
 			SignalName frm = new SignalName(this);
 			frm.ShowDialog();
+			frm.Dispose();
 			
 		}
 

@@ -97,12 +97,11 @@ namespace BradeVel.Drivers.FJS_INVS{
 			//timeount
 			NumericUpDown ctrlTimeout = (NumericUpDown)ControlGet("udTimeout");
 			// Text of four or more characters is out of range, so it is reset without parsing.
-			// Shorter text that is not a number makes uint.Parse throw.
 			if(ctrlTimeout.Text.Length<4){
-				uint tempTimeout = uint.Parse(ctrlTimeout.Text);
-				// The timeout must be 1 to 127, and the range is checked only on save. A negative
-				// value such as "-1" is under four characters and makes uint.Parse throw.
-				if(bSave && (tempTimeout<1 || 127<tempTimeout)){
+				uint tempTimeout;
+				// The timeout must be 1 to 127, and the range is checked only on save. Shorter text
+				// that is not a number, such as "" or "-1", is reset the same way.
+				if(bSave && (!uint.TryParse(ctrlTimeout.Text, out tempTimeout) || tempTimeout<1 || 127<tempTimeout)){
 					ctrlTimeout.Text = decTimeoutOldVal.ToString();
 					ctrlTimeout.Value = decTimeoutOldVal;
 				}
@@ -115,9 +114,9 @@ namespace BradeVel.Drivers.FJS_INVS{
 			//Retry
 			NumericUpDown ctrlRetry = (NumericUpDown)ControlGet("udRetry");
 			if(ctrlRetry.Text.Length<4){
-				uint tempRetry = uint.Parse(ctrlRetry.Text);
+				uint tempRetry;
 				// Since tempRetry is unsigned, only the upper bound of 255 can apply.
-				if(bSave && (tempRetry<0 || 255<tempRetry)){
+				if(bSave && (!uint.TryParse(ctrlRetry.Text, out tempRetry) || tempRetry<0 || 255<tempRetry)){
 					ctrlRetry.Text = decRetryOldVal.ToString();
 					ctrlRetry.Value = decRetryOldVal;
 				}
@@ -130,9 +129,9 @@ namespace BradeVel.Drivers.FJS_INVS{
 			//Txwait
 			NumericUpDown ctrlTxWait = (NumericUpDown)ControlGet("udTxWait");
 			if(ctrlTxWait.Text.Length<4){
-				uint tempTxWait = uint.Parse(ctrlTxWait.Text);
+				uint tempTxWait;
 				// Same 0 to 255 rule as retry.
-				if(bSave && (tempTxWait<0 || 255<tempTxWait)){
+				if(bSave && (!uint.TryParse(ctrlTxWait.Text, out tempTxWait) || tempTxWait<0 || 255<tempTxWait)){
 					ctrlTxWait.Text = decTxWaitOldVal.ToString();
 					ctrlTxWait.Value = decTxWaitOldVal;
 				}

@@ -36,11 +36,19 @@ namespace BradeVel.Drivers.FJS_INVS.Tests{
 		[InlineData("udTimeout", "[sio],timeout", "20", "1000")]
 		[InlineData("udRetry", "[sio],retry", "5", "256")]
 		[InlineData("udTxWait", "[sio],txwait", "9", "256")]
-		public void OutOfRangeValueIsPutBackToTheLastAcceptedOnSave(string name, string key, string accepted, string typed){
+		[InlineData("udTimeout", "[sio],timeout", "20", "")]
+		[InlineData("udRetry", "[sio],retry", "5", "-1")]
+		[InlineData("udTxWait", "[sio],txwait", "9", "x")]
+		public void OutOfRangeOrNonNumericValueIsPutBackToTheLastAcceptedOnSave(string name, string key, string accepted, string typed){
 			DriverProperty driver = new DriverProperty();
 			BradeVel.BaseClasses.EditDriver.DriverControl page = DriverPropertyTests.Page(driver, "guiportsio", key, accepted);
 			NumericUpDown box = (NumericUpDown)page.ControlGet(name);
-			box.Text = typed;
+			// Typed into the box's own edit field, as a user does: the text is not validated yet.
+			foreach(Control edit in box.Controls){
+				if(edit is TextBox){
+					edit.Text = typed;
+				}
+			}
 			Assert.Equal(0u, page.UpdateData(true));
 			Assert.Equal(accepted, driver.DriverAPIs(1)[key]);
 			Assert.Equal(decimal.Parse(accepted), box.Value);
