@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Resources;
 using System.IO;
-//--- END OF USING ---//
 
 namespace BradeVel.Drivers.FJS_INVS
 {
@@ -684,11 +683,9 @@ namespace BradeVel.Drivers.FJS_INVS
 			
 			try 
 			{
-				object tempModel;
 				// The model number indexes FJS_INVS_Series and the sdf file table. The two must
 				// stay in the same order.
-				tempModel = m_api["dev,model"];
-				ushort usModel = System.Convert.ToUInt16( tempModel );
+				ushort usModel = System.Convert.ToUInt16( m_api["dev,model"] );
 				if ( bSave == true )
 				{
 					if( ComboDeviceType.SelectedIndex == -1) return uint.MaxValue;
@@ -785,9 +782,7 @@ namespace BradeVel.Drivers.FJS_INVS
 		/// </summary>
 		private	void	bnDetails_Click( object sender, System.EventArgs e )
 		{
-			object tempModel;
-			tempModel = m_api["dev,model"];
-			ushort usModel = System.Convert.ToUInt16( tempModel );
+			ushort usModel = System.Convert.ToUInt16( m_api["dev,model"] );
 			// A nonzero result means the current input did not validate. Because of the
 			// placeholder, the dialog always opens with some address in the box.
 			if ( this.UpdateData( true ) != 0 )
@@ -813,7 +808,7 @@ namespace BradeVel.Drivers.FJS_INVS
 			// empty, so path names only the directory and File.Exists fails for it.
 			string[] sdf = new string[] {"FRENIC5000G11S_P11S.sdf", "FVR-E11S.sdf", "FVR-C11S.sdf", "FRENIC-MEGA.sdf", "FRENIC-Mini.sdf", "FRENIC-Eco.sdf", "FRENIC-Multi.sdf" 
 											}; 
-			if ((int)usModel < sdf.Length) filename = sdf[(int)usModel];
+			if (usModel < sdf.Length) filename = sdf[usModel];
 
 			Assembly dllAssem = Assembly.GetAssembly(this.GetType());
 			// The sdf directory is resolved relative to this assembly's folder, not the working
@@ -836,7 +831,7 @@ namespace BradeVel.Drivers.FJS_INVS
 		private void ComboDeviceType_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// The signal list offers nothing for "m", so the button is disabled for it.
-			bnDetails.Enabled = ComboDeviceType.Text == "m" ? false : true;
+			bnDetails.Enabled = ComboDeviceType.Text != "m";
 		}
 
 		//----------------------------------------------------------------------------------
