@@ -31,7 +31,7 @@ namespace BradeVel.Drivers.FJS_INVS
 			InitializeComponent();
 			// Summary titles use the label texts, keyed by the same "[node]" keys that
 			// DoDataExchange binds.
-			m_TitleTbl[string.Format("[node],{0}","model")] = this.lbInvertorModel.Text;
+			m_TitleTbl["[node],model"] = this.lbInvertorModel.Text;
 			m_TitleTbl[string.Format("[node],{0}",DefStationAddress)] = this.lbStationAddress.Text;
 		}
 
@@ -242,7 +242,7 @@ namespace BradeVel.Drivers.FJS_INVS
 		public override uint DoDataExchange(bool bSave){
 			// Series items are saved by index as "0" to "6", so adding or reordering items in the
 			// resources changes what the saved codes mean.
-			this.DDX_Combo(bSave, this.cbSeries, string.Format("[node],{0}","model"), new string[]{"0","1","2","3","4","5","6"});
+			this.DDX_Combo(bSave, this.cbSeries, "[node],model", new string[]{"0","1","2","3","4","5","6"});
 			// The station number is stored under "[node],StaNo", matching the title key set in the
 			// constructor.
 			this.DDX_Text(bSave, this.udStationAddress, string.Format("[node],{0}",this.DefStationAddress));	

@@ -94,7 +94,7 @@ namespace BradeVel.Drivers.FJS_INVS{
 			this.DDX_Radio(bSave, "rdFlowNone", "[sio],flow", "1");
 			this.DDX_Radio(bSave, "rdFlowXONXOFF", "[sio],flow", "2");
 			this.DDX_Radio(bSave, "rdFlowEr", "[sio],flow", "4");
-			//timeount
+			//timeout
 			NumericUpDown ctrlTimeout = (NumericUpDown)ControlGet("udTimeout");
 			// Text of four or more characters is out of range, so it is reset without parsing.
 			if(ctrlTimeout.Text.Length<4){
